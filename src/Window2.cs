@@ -126,5 +126,11 @@ namespace XamTabControlTest {
             {
                 GC.Collect(GC.MaxGeneration, GCCollectionMode.Forced);
             }
+
+            private void MenuItem_Click_3(object sender, RoutedEventArgs e)
+            {
+                Window1 window = new Window1();
+                window.Show();
+            }
         }
     }
