@@ -38,7 +38,7 @@ namespace XamTabControlTest {
 
         void AddTabs()
         {
-            for (int i = 0, ilen = add; i < ilen; i++)
+            for (int i = 0; i < add; i++)
             {
                 // Numbers follow the current tab count. With 3 tabs, the next batch is Header 4 to
                 // 6; after Clear it restarts at 1.
